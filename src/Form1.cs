@@ -2288,7 +2288,7 @@ namespace Hindi_Spell_Checker
         }
 
         /// <summary>
-        /// RichTextBox.SaveFile(string) writes RTF whatever the extension. The saved ".doc" file is
+        /// SaveFile with RichText writes RTF whatever the extension. The saved ".doc" file is
         /// RTF and keeps the red highlighting.
         /// </summary>
         public void SaveMyFile()
@@ -2301,7 +2301,7 @@ namespace Hindi_Spell_Checker
             {
                 if (saveFileDialog1.FileName.Length > 0)
                 {
-                    rtx1.SaveFile(saveFileDialog1.FileName);
+                    rtx1.SaveFile(saveFileDialog1.FileName, RichTextBoxStreamType.RichText);
                 }
             }
         }
