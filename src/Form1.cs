@@ -537,7 +537,7 @@ namespace Hindi_Spell_Checker
                     // word path.
                     if (para == "" || para == " ")
                     {
-                        pgflen =  pgflen + para.Length;
+                        pgflen =  pgflen + para.Length + 1;
                         pbr.PerformStep();
                         // Lets the progress bar and the paragraph counter repaint during a long
                         // check.
