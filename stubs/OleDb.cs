@@ -49,10 +49,6 @@ namespace System.Data.OleDb
         public int Fill(DataSet dataSet, string srcTable)
         {
             int from = selectCommandText.IndexOf("from", StringComparison.OrdinalIgnoreCase);
-            if (from < 0 || connection.DataSource == null)
-            {
-                throw new InvalidOperationException("Cannot run '" + selectCommandText + "'.");
-            }
             string table = selectCommandText.Substring(from + 4).Trim();
             string[] lines = File.ReadAllLines(Path.Combine(connection.DataSource, table + ".tsv"));
 

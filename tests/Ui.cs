@@ -57,10 +57,10 @@ namespace Hindi_Spell_Checker.Tests
             return Field<ListBox>(form, "l1").Items.Cast<string>().ToList();
         }
 
-        public static bool IsRed(Form1 form, string word, int from = 0)
+        public static bool IsRed(Form1 form, string word)
         {
             RichTextBox box = Box(form);
-            box.Select(box.Text.IndexOf(word, from), word.Length);
+            box.Select(box.Text.IndexOf(word), word.Length);
             return box.SelectionColor.ToArgb() == Color.Red.ToArgb();
         }
 
@@ -68,7 +68,7 @@ namespace Hindi_Spell_Checker.Tests
         /// Runs act while a timer answers its modal windows: a message box is read and closed, a
         /// file dialog is given fileName and confirmed.
         /// </summary>
-        public static List<string> Answering(Action act, string fileName = null)
+        static List<string> Answering(Action act, string fileName = null)
         {
             List<string> messages = new List<string>();
             Timer timer = new Timer { Interval = 50 };
