@@ -62,7 +62,7 @@ namespace Hindi_Spell_Checker
 
         /// <summary>
         /// Word is started when the form is constructed, before Form1_Load, and this instance is
-        /// reused for every file import.
+        /// reused for every file import. Dispose quits it.
         /// </summary>
         private Microsoft.Office.Interop.Word.Application wordApp = new Microsoft.Office.Interop.Word.ApplicationClass();
 
@@ -71,6 +71,11 @@ namespace Hindi_Spell_Checker
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                object oMissing = System.Reflection.Missing.Value;
+                wordApp.Quit(ref oMissing, ref oMissing, ref oMissing);
             }
             base.Dispose(disposing);
         }
@@ -408,6 +413,7 @@ namespace Hindi_Spell_Checker
                 f4शब्दar[j] = strf4शब्द;
 
             }
+            conविराम.Close();
 
            
         }
@@ -509,7 +515,7 @@ namespace Hindi_Spell_Checker
                 int prrgnm = 0;
                 int w = 0;
 
-                string Input = rtx1.Text.Trim();
+                string Input = rtx1.Text.TrimEnd();
                 string[] paragraph = Input.Split('\n');
 
                 w = paragraph.Count();
@@ -829,6 +835,7 @@ namespace Hindi_Spell_Checker
                                 // neither is looked up.
                                 if (!echn.Contains(srt) && !dgts.Contains(srt))
                                 {
+                                    gotWrd = "";
                                     closeSetCheck(srt);
                                 }
                             }
@@ -844,6 +851,7 @@ namespace Hindi_Spell_Checker
                             {
                                 if (!echn.Contains(srt) && !dgts.Contains(srt))
                                 {
+                                    gotWrd = "";
                                     closeSetCheck(srt);
                                 }
                             }
@@ -1291,7 +1299,7 @@ namespace Hindi_Spell_Checker
                     }
                     if (selwditem == "ड")
                     {
-                        dw = selwd.Replace(selwditem, "ड़");
+                        dhw = selwd.Replace(selwditem, "ड़");
                     }
                     if (selwditem == "ड़")
                     {
@@ -1420,9 +1428,9 @@ namespace Hindi_Spell_Checker
                         yiw = selwd.Replace(selwditem, "ई");
                     }
 
-                    if (selwditem == "क्श")
+                    if (j + 3 <= selwd.Length && selwd.Substring(j, 3) == "क्श")
                     {
-                        kshw = selwd.Replace(selwditem, "क्ष");
+                        kshw = selwd.Replace("क्श", "क्ष");
                     }
 
                 }

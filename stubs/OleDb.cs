@@ -29,6 +29,11 @@ namespace System.Data.OleDb
             }
             DataSource = source;
         }
+
+        /// <summary>Each Fill reads its file whole, so no file is held open between them.</summary>
+        public void Close()
+        {
+        }
     }
 
     public class OleDbDataAdapter

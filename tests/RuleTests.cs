@@ -53,6 +53,7 @@ namespace Hindi_Spell_Checker.Tests
         {
             Assert.True(Check("मेरा घर\nकमरा साफ़ है\nवह घरो में", "घरो")["घरो"]);
             Assert.True(Check("मेरा घर\n\n\nकमरा घरो", "घरो")["घरो"]);
+            Assert.True(Check("\n\nकमरा घरो", "घरो")["घरो"]);
         }
 
         static List<string> Suggest(string word)

@@ -10,6 +10,8 @@ namespace Microsoft.Office.Interop.Word
     public interface Application
     {
         Documents Documents { get; }
+
+        void Quit(ref object SaveChanges, ref object OriginalFormat, ref object RouteDocument);
     }
 
     public class ApplicationClass : Application
@@ -22,6 +24,11 @@ namespace Microsoft.Office.Interop.Word
         }
 
         public bool Visible { get; set; }
+
+        /// <summary>No process runs behind this stand-in, so there is nothing to end.</summary>
+        public void Quit(ref object SaveChanges, ref object OriginalFormat, ref object RouteDocument)
+        {
+        }
     }
 
     public class Documents
