@@ -364,7 +364,7 @@ namespace Hindi_Spell_Checker
             conविराम = new OleDbConnection();
             string accesspass = "YOUR_DB_PASSWORD";
             conविराम.ConnectionString = @"Provider=Microsoft.ACE.OLEDB.12.0;Data Source="
-                                    + System.Windows.Forms.Application.StartupPath.ToString()
+                                    + System.Windows.Forms.Application.StartupPath
                                     + @"\dct.accdb;Jet OLEDB:Database Password=" + accesspass + @";";
             conविराम.Open();
             विरामds = new DataSet();
@@ -428,7 +428,7 @@ namespace Hindi_Spell_Checker
         {
             for (int k = 0; k < closeSet.Length; k++)
             {
-                string compWrd = closeSet[k].ToString();
+                string compWrd = closeSet[k];
                 string compWrd1s = "";
                 string compWrd1e = "";
                 string compWrd2s = "";
@@ -928,10 +928,10 @@ namespace Hindi_Spell_Checker
         {
             for (int i = 0; i < mxrwशब्दकोश; i++)
             {
-                string f1शब्द = f1शब्दar[i].ToString();
-                string f2शब्द = f2शब्दar[i].ToString();
-                string f3शब्द = f3शब्दar[i].ToString();
-                string f4शब्द = f4शब्दar[i].ToString();
+                string f1शब्द = f1शब्दar[i];
+                string f2शब्द = f2शब्दar[i];
+                string f3शब्द = f3शब्दar[i];
+                string f4शब्द = f4शब्दar[i];
                 if ((f1शब्द == txwrd) || (f2शब्द == txwrd) ||
                     (f3शब्द == txwrd) || (f4शब्द == txwrd))
                 {
@@ -960,11 +960,11 @@ namespace Hindi_Spell_Checker
             if (startPgf<3)
             {
                 string[] vLines = rtx1.Text.Split('\n');
-                string lines1 = vLines[0].ToString();
+                string lines1 = vLines[0];
 
                 var parawrd = lines1.Split(' ');
 
-                string compwrd = parawrd[0].ToString().Trim();
+                string compwrd = parawrd[0].Trim();
                 if (compwrd == rwd)
                 {
                     rtx1.Select(0, compwrd.Length);
@@ -1527,10 +1527,10 @@ namespace Hindi_Spell_Checker
             clos_Set();
             for (int h = 0; h < mxrwशब्दकोश; h++)
             {
-                string f1शब्द = f1शब्दar[h].ToString();
-                string f2शब्द = f2शब्दar[h].ToString();
-                string f3शब्द = f3शब्दar[h].ToString();
-                string f4शब्द = f4शब्दar[h].ToString();
+                string f1शब्द = f1शब्दar[h];
+                string f2शब्द = f2शब्दar[h];
+                string f3शब्द = f3शब्दar[h];
+                string f4शब्द = f4शब्दar[h];
 
                 if ((f1शब्द == MMwd) || (f2शब्द == MMwd) ||
                     (f3शब्द == MMwd) || (f4शब्द == MMwd))
