@@ -368,8 +368,7 @@ namespace Hindi_Spell_Checker
                                     + @"\dct.accdb;Jet OLEDB:Database Password=" + accesspass + @";";
             conविराम.Open();
             विरामds = new DataSet();
-            string strQary4 = "select*from विरामचिह्न";
-            विरामda = new OleDbDataAdapter(strQary4, conविराम);
+            विरामda = new OleDbDataAdapter("select*from विरामचिह्न", conविराम);
             विरामda.Fill(विरामds, "विरामचिह्न");
             MxRwsविराम = विरामds.Tables["विरामचिह्न"].Rows.Count;
             arrविराम = new string[MxRwsविराम];
@@ -378,14 +377,12 @@ namespace Hindi_Spell_Checker
                 DataRow drविराम = विरामds.Tables["विरामचिह्न"].Rows[i];
                 // Only column 1 of each punctuation row is used. A DBNull cell becomes "" through
                 // ToString.
-                string str1 = drविराम.ItemArray.GetValue(1).ToString();
-                arrविराम[i] = str1;
+                arrविराम[i] = drविराम.ItemArray.GetValue(1).ToString();
 
             }
 
             शब्दकोशds = new DataSet();
-            string str = "select*from fdt";
-            शब्दकोशda = new OleDbDataAdapter(str, conविराम);
+            शब्दकोशda = new OleDbDataAdapter("select*from fdt", conविराम);
             शब्दकोशda.Fill(शब्दकोशds, "fdt");
             mxrwशब्दकोश = शब्दकोशds.Tables["fdt"].Rows.Count;
 
@@ -400,17 +397,11 @@ namespace Hindi_Spell_Checker
             for (int j = 0; j < mxrwशब्दकोश; j++)
             {
                 DataRow drशब्दकोश = शब्दकोशds.Tables["fdt"].Rows[j];
-                
-                string strf1शब्द = drशब्दकोश.ItemArray.GetValue(1).ToString();
-                string strf3शब्द = drशब्दकोश.ItemArray.GetValue(3).ToString();
-                string strf2शब्द = drशब्दकोश.ItemArray.GetValue(2).ToString();
-                string strf4शब्द = drशब्दकोश.ItemArray.GetValue(4).ToString();
 
-
-                f1शब्दar[j] = strf1शब्द;
-                f2शब्दar[j] = strf2शब्द;
-                f3शब्दar[j] = strf3शब्द;
-                f4शब्दar[j] = strf4शब्द;
+                f1शब्दar[j] = drशब्दकोश.ItemArray.GetValue(1).ToString();
+                f2शब्दar[j] = drशब्दकोश.ItemArray.GetValue(2).ToString();
+                f3शब्दar[j] = drशब्दकोश.ItemArray.GetValue(3).ToString();
+                f4शब्दar[j] = drशब्दकोश.ItemArray.GetValue(4).ToString();
 
             }
             conविराम.Close();
@@ -515,8 +506,7 @@ namespace Hindi_Spell_Checker
                 int prrgnm = 0;
                 int w = 0;
 
-                string Input = rtx1.Text.TrimEnd();
-                string[] paragraph = Input.Split('\n');
+                string[] paragraph = rtx1.Text.TrimEnd().Split('\n');
 
                 w = paragraph.Count();
 
@@ -603,69 +593,56 @@ namespace Hindi_Spell_Checker
           
           if (twrd.Contains("• "))
             {
-                string nptrg = twrd.Replace("• ", "");
-                mwd = nptrg.Trim();
+                mwd = twrd.Replace("• ", "").Trim();
             }
             else if (twrd.Contains("• "))
             {
-                string nptrg = twrd.Replace("• ", "");
-                mwd = nptrg.Trim();
+                mwd = twrd.Replace("• ", "").Trim();
             }
             else if (twrd.Contains("Ø "))
             {
-                string nptrg = twrd.Replace("Ø ", "");
-                mwd = nptrg.Trim();
+                mwd = twrd.Replace("Ø ", "").Trim();
             }
 
             else if (twrd.Contains("Ø "))
             {
-                string nptrg = twrd.Replace("Ø ", "");
-                mwd = nptrg.Trim();
+                mwd = twrd.Replace("Ø ", "").Trim();
             }
             else if (twrd.Contains("§ "))
             {
-                string nptrg = twrd.Replace("§ ", "");
-                mwd = nptrg.Trim();
+                mwd = twrd.Replace("§ ", "").Trim();
             }
             else if (twrd.Contains("§ "))
             {
-                string nptrg = twrd.Replace("§ ", "");
-                mwd = nptrg.Trim();
+                mwd = twrd.Replace("§ ", "").Trim();
             }
             else if (twrd.Contains("v "))
             {
-                string nptrg = twrd.Replace("v ", "");
-                mwd = nptrg.Trim();
+                mwd = twrd.Replace("v ", "").Trim();
             }
             else if (twrd.Contains("v "))
             {
-                string nptrg = twrd.Replace("v ", "");
-                mwd = nptrg.Trim();
+                mwd = twrd.Replace("v ", "").Trim();
             }
             else if (twrd.Contains("ü "))
             {
-                string nptrg = twrd.Replace("ü ", "");
-                mwd = nptrg.Trim();
+                mwd = twrd.Replace("ü ", "").Trim();
             }
             else if (twrd.Contains("ü "))
             {
-                string nptrg = twrd.Replace("ü ", "");
-                mwd = nptrg.Trim();
+                mwd = twrd.Replace("ü ", "").Trim();
             }
             else if (twrd.Contains("o "))
             {
-                string nptrg = twrd.Replace("o ", "");
-                mwd = nptrg.Trim();
+                mwd = twrd.Replace("o ", "").Trim();
             }
             else if (twrd.Contains(") "))
             {
-                string nptrg = twrd.Replace(") ", " ");
-                mwd = nptrg.Trim();
+                mwd = twrd.Replace(") ", " ").Trim();
             }
             else if (twrd.Contains(" "))
             {
-                string nptrg = twrd.Replace(" ", "");
-                mwd = nptrg.Trim();
+                mwd = twrd.Replace(" ", "").Trim();
             }
            
             else
@@ -767,8 +744,7 @@ namespace Hindi_Spell_Checker
                 else if (!arrविराम.Contains(firstpuncbeg) &&
                     !arrविराम.Contains(firstpuncend) && !arrविराम.Contains(chkPunc))
                 {
-                    string newwd = mwd;
-                    add_word(newwd, mwd);
+                    add_word(mwd, mwd);
                 }
             }
         }
@@ -825,8 +801,7 @@ namespace Hindi_Spell_Checker
                     if (Wrdमूल2.Contains('.'))
                     {
                         {
-                            string[] rezlt = new string[2];
-                            rezlt = Wrdमूल2.Split('.');
+                            string[] rezlt = Wrdमूल2.Split('.');
 
                             foreach (string srt in rezlt)
                             {
@@ -844,8 +819,7 @@ namespace Hindi_Spell_Checker
                     else if (Wrdमूल2.Contains('/'))
                     {
                         {
-                            string[] rezlt = new string[2];
-                            rezlt = Wrdमूल2.Split('/');
+                            string[] rezlt = Wrdमूल2.Split('/');
 
                             foreach (string srt in rezlt)
                             {
@@ -878,16 +852,6 @@ namespace Hindi_Spell_Checker
             if (Wrdमूल.Length >= 1)
             {
                 frstchr = Wrdमूल.Substring(0, 1);
-            }
-            if (Wrdमूल.Length > 2)
-            {
-                 Wrdमूल.Substring(Wrdमूल.Length - 2, 2);
-                 Wrdमूल.Substring(0, Wrdमूल.Length - 2);
-            }
-            if (Wrdमूल.Length > 3)
-            {
-                 Wrdमूल.Substring(Wrdमूल.Length - 3, 3);
-                 Wrdमूल.Substring(0, Wrdमूल.Length - 3);
             }
 
             // enchs and dgts test only the first UTF-16 unit. A mixed token such as "A१२" is
@@ -960,9 +924,7 @@ namespace Hindi_Spell_Checker
             if (startPgf<3)
             {
                 string[] vLines = rtx1.Text.Split('\n');
-                string lines1 = vLines[0];
-
-                var parawrd = lines1.Split(' ');
+                var parawrd = vLines[0].Split(' ');
 
                 string compwrd = parawrd[0].Trim();
                 if (compwrd == rwd)
@@ -977,8 +939,6 @@ namespace Hindi_Spell_Checker
             // on.
             try
             {
-                string srchWd = rwd;
-
                 int indx1 = startPgf;
 
                 // Find returns -1 once no further whole-word match exists before pgflen, and that
@@ -986,11 +946,11 @@ namespace Hindi_Spell_Checker
                 // occurrence in the range turns red, not only the first.
                 while (indx1 > -1)
                 {
-                    indx1 = rtx1.Find(srchWd, indx1 + 1, pgflen, RichTextBoxFinds.WholeWord);
+                    indx1 = rtx1.Find(rwd, indx1 + 1, pgflen, RichTextBoxFinds.WholeWord);
 
                     if (indx1 > -1)
                     {
-                        rtx1.Select(indx1, srchWd.Length);
+                        rtx1.Select(indx1, rwd.Length);
                         rtx1.SelectionColor = Color.Red;
                     }
                 }
@@ -2271,7 +2231,7 @@ namespace Hindi_Spell_Checker
 
         /// <summary>
         /// Opens a visible Word window with a new document holding the plain text of rtx1 and
-        /// leaves it open for the user. Clearing oDoc only drops the local reference.
+        /// leaves it open for the user.
         /// </summary>
         public void saveTxt()
         {
@@ -2291,8 +2251,6 @@ namespace Hindi_Spell_Checker
 
             //Add text into the document
             oDoc.Content.Text = rtx1.Text;
-
-            oDoc = null;
         }
 
         /// <summary>
@@ -2335,8 +2293,7 @@ namespace Hindi_Spell_Checker
         {
             if (l1.SelectedItem != null && l1.SelectedItem.ToString() != "")
             {
-                string sgstntxt = l1.SelectedItem.ToString();
-                rtx1.SelectedText = rtx1.SelectedText.Replace(selwd, sgstntxt); 
+                rtx1.SelectedText = rtx1.SelectedText.Replace(selwd, l1.SelectedItem.ToString()); 
             }
 
         }
