@@ -326,7 +326,7 @@ namespace Hindi_Spell_Checker
         private DataSet शब्दकोशds;
         private int mxrwशब्दकोश;
 
-        OleDbConnection conविराम;
+        OleDbConnection conशब्दकोश;
 
         private OleDbDataAdapter विरामda;
         private DataSet विरामds;
@@ -361,14 +361,14 @@ namespace Hindi_Spell_Checker
         /// </summary>
         private void Form1_Load(object sender, EventArgs e)
         {
-            conविराम = new OleDbConnection();
+            conशब्दकोश = new OleDbConnection();
             string accesspass = "YOUR_DB_PASSWORD";
-            conविराम.ConnectionString = @"Provider=Microsoft.ACE.OLEDB.12.0;Data Source="
+            conशब्दकोश.ConnectionString = @"Provider=Microsoft.ACE.OLEDB.12.0;Data Source="
                                     + System.Windows.Forms.Application.StartupPath
                                     + @"\dct.accdb;Jet OLEDB:Database Password=" + accesspass + @";";
-            conविराम.Open();
+            conशब्दकोश.Open();
             विरामds = new DataSet();
-            विरामda = new OleDbDataAdapter("select*from विरामचिह्न", conविराम);
+            विरामda = new OleDbDataAdapter("select*from विरामचिह्न", conशब्दकोश);
             विरामda.Fill(विरामds, "विरामचिह्न");
             MxRwsविराम = विरामds.Tables["विरामचिह्न"].Rows.Count;
             arrविराम = new string[MxRwsविराम];
@@ -382,7 +382,7 @@ namespace Hindi_Spell_Checker
             }
 
             शब्दकोशds = new DataSet();
-            शब्दकोशda = new OleDbDataAdapter("select*from fdt", conविराम);
+            शब्दकोशda = new OleDbDataAdapter("select*from fdt", conशब्दकोश);
             शब्दकोशda.Fill(शब्दकोशds, "fdt");
             mxrwशब्दकोश = शब्दकोशds.Tables["fdt"].Rows.Count;
 
@@ -404,7 +404,7 @@ namespace Hindi_Spell_Checker
                 f4शब्दar[j] = drशब्दकोश.ItemArray.GetValue(4).ToString();
 
             }
-            conविराम.Close();
+            conशब्दकोश.Close();
 
            
         }
@@ -504,11 +504,11 @@ namespace Hindi_Spell_Checker
                 startPgf = 0;
                 pgflen = 0;
                 int prrgnm = 0;
-                int w = 0;
+                int pgfCount = 0;
 
                 string[] paragraph = rtx1.Text.TrimEnd().Split('\n');
 
-                w = paragraph.Count();
+                pgfCount = paragraph.Count();
 
                 pbr.Minimum = 0;
                 pbr.Value = 1;
@@ -541,7 +541,7 @@ namespace Hindi_Spell_Checker
 
                         startPgf = startPgf + para.Length;
                         prrgnm = prrgnm + 1;
-                        ptx.Text = prrgnm.ToString() + "/" + w.ToString(); 
+                        ptx.Text = prrgnm.ToString() + "/" + pgfCount.ToString(); 
                        
                     }
                     else
@@ -549,7 +549,7 @@ namespace Hindi_Spell_Checker
                         // Runs of spaces give empty tokens, and these are skipped below. Each
                         // token is then stripped of punctuation and checked through
                         // check_punctuation.
-                        string[] varr = para2.Trim().Split(' ');
+                        string[] words = para2.Trim().Split(' ');
 
                         // pgflen is the end of the search range passed to Find in redMissings. It
                         // grows by the paragraph length plus one for the '\n' removed by Split,
@@ -557,11 +557,11 @@ namespace Hindi_Spell_Checker
                         // "ग", pgflen is 4 while the first paragraph is checked and 6 while the
                         // second is.
                         pgflen = pgflen +  para2.Length + 1;
-                        foreach (string sentence in varr)
+                        foreach (string word in words)
                         {
-                            if (((sentence != "") && (sentence != " "))) 
+                            if (((word != "") && (word != " "))) 
                             {
-                                check_punctuation(sentence.Trim());
+                                check_punctuation(word.Trim());
                             }
                         }
                         pbr.PerformStep();
@@ -572,7 +572,7 @@ namespace Hindi_Spell_Checker
                         // pgflen, it does not add one for the line break.
                         startPgf = startPgf + para2.Length;
                         prrgnm = prrgnm + 1;
-                        ptx.Text = prrgnm.ToString() + "/" + w.ToString(); 
+                        ptx.Text = prrgnm.ToString() + "/" + pgfCount.ToString(); 
                     }
                 }
             }
@@ -652,7 +652,7 @@ namespace Hindi_Spell_Checker
 
             string firstpuncbeg = "";
             string firstpuncend = "";
-            int v = 0;
+            int pairStripped = 0;
             string chkPunc = "";
           
             // A token that is itself a punctuation entry is neither checked nor highlighted.
@@ -696,16 +696,16 @@ namespace Hindi_Spell_Checker
                         string newwd1 = mwd.Substring(1, mwd.Length - 3);
                         add_word(newwd1, mwd);
 
-                        // v = 1 keeps the single-mark branches below from stripping the same word
-                        // a second time.
-                        v = 1;
+                        // pairStripped = 1 keeps the single-mark branches below from stripping the
+                        // same word a second time.
+                        pairStripped = 1;
                     }
                     else if (chkPunc != "")
                     {
                         string newwd2 = mwd.Substring(0, mwd.Length - 2);
                         add_word(newwd2, mwd);
 
-                        v = 1;
+                        pairStripped = 1;
                     }
 
 
@@ -714,7 +714,7 @@ namespace Hindi_Spell_Checker
                 // One mark at each end: "(घर)" becomes Substring(1, 2) = "घर". The length guard
                 // stops a two-unit token such as "()" from becoming an empty word.
                 if (arrविराम.Contains(firstpuncbeg)
-                    && arrविराम.Contains(firstpuncend) && (v != 1))
+                    && arrविराम.Contains(firstpuncend) && (pairStripped != 1))
                 {
                     if (mwd.Length > 2)
                     {
@@ -723,7 +723,7 @@ namespace Hindi_Spell_Checker
                         return;
                     }
                 }
-                else if ((arrविराम.Contains(firstpuncbeg)) && (v != 1))
+                else if ((arrविराम.Contains(firstpuncbeg)) && (pairStripped != 1))
                 {
                     if (mwd.Length > 1)
                     {
@@ -732,7 +732,7 @@ namespace Hindi_Spell_Checker
                         return;
                     }
                 }
-                else if ((arrविराम.Contains(firstpuncend)) && (v != 1))
+                else if ((arrविराम.Contains(firstpuncend)) && (pairStripped != 1))
                 {
                     if (mwd.Length > 1)
                     {
@@ -768,9 +768,9 @@ namespace Hindi_Spell_Checker
                     // Only the first two hyphen-separated parts are examined. A reduplicated pair
                     // is checked once. Example: "धीरे-धीरे" becomes dupWd "धीरे", and cmpWd1 and
                     // cmpWd2 are cleared.
-                    string[] rvwtrg = Wrdमूल2.Split('-');
-                    cmpWd1 = rvwtrg[0];
-                    cmpWd2 = rvwtrg[1];
+                    string[] parts = Wrdमूल2.Split('-');
+                    cmpWd1 = parts[0];
+                    cmpWd2 = parts[1];
 
                     if (cmpWd1 == cmpWd2)
                     {
