@@ -8,8 +8,8 @@ using Xunit;
 
 namespace Hindi_Spell_Checker.Tests
 {
-    /// <summary>One test for each job of the main window.</summary>
-    public class JobTests
+    /// <summary>One test for each thing the main window does.</summary>
+    public class MainWindowTests
     {
         /// <summary>Runs Program.Main; onShown gets its window on the first timer tick.</summary>
         static void RunProgram(Action<Form1> onShown)
